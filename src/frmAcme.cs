@@ -255,6 +255,8 @@ namespace medUCC
 					p.StartInfo.FileName = ucc;
 					p.StartInfo.ErrorDialog = false;
 					p.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+					// A timeout that is not a number ends the run here, in the catch below.
+					int timeout = Convert.ToInt32(txtTimeout.Text) * 1000;
 
 					foreach (string f in files)
 					{
@@ -265,10 +267,9 @@ namespace medUCC
 						proBar.DoStep(verb + "ing " + f);
 						p.StartInfo.Arguments = verb + " " + f;
 						p.Start();
-						// Waits at most 180000 ms (3 minutes), whatever the timeout field says. If
-						// UCC is still running then, the loop goes on to the next file without
-						// ending it.
-						p.WaitForExit(180000); // wait 3 minutes (for obnoxiously large files)
+						// Waits at most the File Timeout field's seconds. If UCC is still running
+						// then, the loop goes on to the next file without ending it.
+						p.WaitForExit(timeout);
 					}
 
 					if (STOP)
@@ -691,6 +692,7 @@ namespace medUCC
 			this.txtTimeout.Name = "txtTimeout";
 			this.txtTimeout.Size = new System.Drawing.Size(75, 20);
 			this.txtTimeout.TabIndex = 10;
+			this.txtTimeout.Text = "300";
 			// 
 			// label2
 			// 

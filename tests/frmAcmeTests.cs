@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
 using medUCC;
@@ -42,6 +43,48 @@ namespace medUCC.Tests
 				System.Threading.Thread.Sleep(20);
 			}
 			Assert.True(done());
+		}
+
+		// a UT folder with the UCC stand-in in System, and a folder of files beside it
+		static string NewFolders(params string[] files)
+		{
+			string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+			Directory.CreateDirectory(Path.Combine(dir, "ut", "System"));
+			Directory.CreateDirectory(Path.Combine(dir, "files"));
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UCC.exe"),
+				Path.Combine(dir, "ut", "System", "UCC.exe"));
+			foreach (string f in files)
+				File.WriteAllText(Path.Combine(dir, "files", f), f);
+			return Path.Combine(dir, "files");
+		}
+
+		static frmAcme OpenRun(string files, string ext, bool compress)
+		{
+			return Open("utdir=" + Path.Combine(files, "..", "ut") + "\nfiledir=" + files + "\next=" + ext + "\ncompress=" + (compress ? "true" : "false") + "\n");
+		}
+
+		static string Bar(frmAcme form)
+		{
+			return Find<Panel>(form, "pnlBar").Controls[0].Text;
+		}
+
+		// clicks Run and waits until the run has ended and Run is enabled again
+		static void Run(frmAcme form)
+		{
+			Button run = Find<Button>(form, "btnRun");
+			run.PerformClick();
+			WaitFor(() => run.Enabled && new[] { "done", "stopped", "error", "no files found to process" }.Contains(Bar(form)));
+		}
+
+		static string Gunzip(string path)
+		{
+			using (StreamReader r = new StreamReader(new GZipStream(File.OpenRead(path), CompressionMode.Decompress)))
+				return r.ReadToEnd();
+		}
+
+		static string[] Names(string files)
+		{
+			return Directory.GetFiles(files).Select(Path.GetFileName).OrderBy(n => n).ToArray();
 		}
 
 		[Fact]
@@ -128,6 +171,70 @@ namespace medUCC.Tests
 			frmAcme form = Open("");
 			Menu(form, "mnuExit").PerformClick();
 			Assert.True(form.IsDisposed);
+		}
+
+		[Fact]
+		public void RunCompressesEveryFileWithoutTheExtension()
+		{
+			string files = NewFolders("a.unr", "b.utx", "c.unr.uz");
+			using (frmAcme form = OpenRun(files, "uz", true))
+			{
+				Run(form);
+				Assert.Equal("done", Bar(form));
+				Assert.True(Menu(form, "mnuSave").OwnerItem.Enabled);
+			}
+			Assert.Equal(new[] { "a.unr", "a.unr.uz", "b.utx", "b.utx.uz", "c.unr.uz" }, Names(files));
+			Assert.Equal("a.unr", Gunzip(Path.Combine(files, "a.unr.uz")));
+			Assert.Equal("c.unr.uz", File.ReadAllText(Path.Combine(files, "c.unr.uz")));
+		}
+
+		[Fact]
+		public void RunDecompressesEveryFileWithTheExtension()
+		{
+			string files = NewFolders("a.unr");
+			using (Stream output = new GZipStream(File.Create(Path.Combine(files, "b.utx.uz")), CompressionMode.Compress))
+				output.Write(new byte[] { 66, 84 }, 0, 2);
+			using (frmAcme form = OpenRun(files, ".uz", false))
+			{
+				Run(form);
+				Assert.Equal("done", Bar(form));
+			}
+			Assert.Equal(new[] { "a.unr", "b.utx", "b.utx.uz" }, Names(files));
+			Assert.Equal("BT", File.ReadAllText(Path.Combine(files, "b.utx")));
+		}
+
+		[Fact]
+		public void RunWithNoMatchingFilesSaysSo()
+		{
+			string files = NewFolders("a.unr");
+			using (frmAcme form = OpenRun(files, "uz", false))
+			{
+				Run(form);
+				Assert.Equal("no files found to process", Bar(form));
+			}
+			Assert.Equal(new[] { "a.unr" }, Names(files));
+		}
+
+		[Fact]
+		public void StopEndsTheRunAfterTheFileInHand()
+		{
+			string files = NewFolders();
+			byte[] data = new byte[4 << 20];
+			new Random(1).NextBytes(data);
+			foreach (string f in new[] { "a.unr", "b.unr", "c.unr", "d.unr" })
+				File.WriteAllBytes(Path.Combine(files, f), data);
+			using (frmAcme form = OpenRun(files, "uz", true))
+			{
+				Find<Button>(form, "btnRun").PerformClick();
+				WaitFor(() => Bar(form).StartsWith("compressing"));
+				Assert.False(Find<Button>(form, "btnRun").Enabled);
+				Assert.False(Menu(form, "mnuSave").OwnerItem.Enabled);
+				string inHand = Bar(form).Substring("compressing ".Length);
+				Find<Button>(form, "btnStop").PerformClick();
+				Run(form);
+				Assert.Equal("stopped", Bar(form));
+				Assert.Equal(new[] { inHand + ".uz" }, Directory.GetFiles(files, "*.uz"));
+			}
 		}
 	}
 }
