@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Windows.Forms;
-using medUCC;
 using Xunit;
 
 namespace medUCC.Tests
