@@ -265,7 +265,8 @@ namespace medUCC
 						if (STOP)
 							break;
 						proBar.DoStep(verb + "ing " + f);
-						p.StartInfo.Arguments = verb + " " + f;
+						// Quoted, so a path with spaces reaches UCC as one argument.
+						p.StartInfo.Arguments = verb + " \"" + f + "\"";
 						p.Start();
 						// Waits at most the File Timeout field's seconds. If UCC is still running
 						// then, the loop goes on to the next file without ending it.

@@ -175,14 +175,14 @@ namespace medUCC.Tests
 		[Fact]
 		public void RunCompressesEveryFileWithoutTheExtension()
 		{
-			string files = NewFolders("a.unr", "b.utx", "c.unr.uz");
+			string files = NewFolders("a.unr", "b c.utx", "c.unr.uz");
 			using (frmAcme form = OpenRun(files, "uz", true))
 			{
 				Run(form);
 				Assert.Equal("done", Bar(form));
 				Assert.True(Menu(form, "mnuSave").OwnerItem.Enabled);
 			}
-			Assert.Equal(new[] { "a.unr", "a.unr.uz", "b.utx", "b.utx.uz", "c.unr.uz" }, Names(files));
+			Assert.Equal(new[] { "a.unr", "a.unr.uz", "b c.utx", "b c.utx.uz", "c.unr.uz" }, Names(files));
 			Assert.Equal("a.unr", Gunzip(Path.Combine(files, "a.unr.uz")));
 			Assert.Equal("c.unr.uz", File.ReadAllText(Path.Combine(files, "c.unr.uz")));
 		}
