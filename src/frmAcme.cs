@@ -64,10 +64,6 @@ namespace medUCC
 			
 			//Required to support the Designer
 			InitializeComponent();
-			
-			// Run executes on a worker thread and reads and writes controls directly. Turning this
-			// check off stops those calls from throwing.
-			CheckForIllegalCrossThreadCalls = false;
 
 			//
 			//set up our special progress bar
@@ -197,7 +193,7 @@ namespace medUCC
 		{
 			// Disables Run and the menu for the length of the run, so a second run or a settings
 			// change cannot start meanwhile.
-			SetButtonsForRun(true);
+			OnWindowThread(() => SetButtonsForRun(true));
 
 			// put the program (ucc) in a well known place
 			string ucc = txtUTDirectory.Text;
@@ -214,7 +210,7 @@ namespace medUCC
 			string verb;
 
 			// find all the files to process.
-			proBar.Text = "inspecting files...";
+			OnWindowThread(() => proBar.Text = "inspecting files...");
 			StringCollection files = new StringCollection();
 			if (chkCompress.Checked)
 			{
@@ -237,16 +233,16 @@ namespace medUCC
 
 			if (files.Count == 0)
 			{
-				proBar.Text = "no files found to process";
+				OnWindowThread(() => proBar.Text = "no files found to process");
 				// This branch has no finally, so the buttons have to be reset here.
-				SetButtonsForRun(false);
+				OnWindowThread(() => SetButtonsForRun(false));
 			}
 			else
 			{
 				// Cleared before the loop so a Stop from an earlier run does not end this one at
 				// once.
 				STOP = false;
-				proBar.Start(files.Count);
+				OnWindowThread(() => proBar.Start(files.Count));
 
 				// create a process that we'll re-use for each file
 				Process p = new Process();
@@ -264,7 +260,7 @@ namespace medUCC
 						// file being processed.
 						if (STOP)
 							break;
-						proBar.DoStep(verb + "ing " + f);
+						OnWindowThread(() => proBar.DoStep(verb + "ing " + f));
 						// Quoted, so a path with spaces reaches UCC as one argument.
 						p.StartInfo.Arguments = verb + " \"" + f + "\"";
 						p.Start();
@@ -274,19 +270,19 @@ namespace medUCC
 					}
 
 					if (STOP)
-						proBar.Stop("stopped");
+						OnWindowThread(() => proBar.Stop("stopped"));
 					else
-						proBar.Stop("done");
+						OnWindowThread(() => proBar.Stop("done"));
 				}
 				catch (Exception e)
 				{
-					proBar.Stop("error");
-					MessageBox.Show("Error: " + e.Message);
+					OnWindowThread(() => proBar.Stop("error"));
+					OnWindowThread(() => MessageBox.Show("Error: " + e.Message));
 				}
 				finally
 				{
 					// Re-enables Run whether the loop finished, was stopped or threw.
-					SetButtonsForRun(false);
+					OnWindowThread(() => SetButtonsForRun(false));
 					p = null;
 				}
 			}
@@ -323,6 +319,20 @@ namespace medUCC
 				btnRun.Select();
 				btnStop.Enabled = false;
 			}
+		}
+
+		/// <summary>
+		/// run a call on the window's own thread, where its controls live; Run's worker thread
+		/// reaches them only through here. Once the window is closed there is no such thread to
+		/// wait for, and the call runs in place.
+		/// </summary>
+		/// <param name="call"></param>
+		private void OnWindowThread(MethodInvoker call)
+		{
+			if (IsHandleCreated && InvokeRequired)
+				Invoke(call);
+			else
+				call();
 		}
 
 		/// <summary>

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace medUCC
 {
 	/// <summary>
-	/// Our special progress bar. Fills its parent and shows its Text over the bar. Run calls it
-	/// from its worker thread, so every change only invalidates and the paint comes later.
+	/// Our special progress bar. Fills its parent and shows its Text over the bar. Every change
+	/// only invalidates and the paint comes later.
 	/// </summary>
 	public class progressBarEx : System.Windows.Forms.Control
 	{

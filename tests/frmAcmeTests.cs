@@ -178,9 +178,16 @@ namespace medUCC.Tests
 			string files = NewFolders("a.unr", "b c.utx", "c.unr.uz");
 			using (frmAcme form = OpenRun(files, "uz", true))
 			{
+				// the bar and the buttons change on the window's own thread only
+				int windowThread = System.Threading.Thread.CurrentThread.ManagedThreadId;
+				bool elsewhere = false;
+				EventHandler changed = (sender, e) => elsewhere |= System.Threading.Thread.CurrentThread.ManagedThreadId != windowThread;
+				Find<Panel>(form, "pnlBar").Controls[0].TextChanged += changed;
+				Find<Button>(form, "btnRun").EnabledChanged += changed;
 				Run(form);
 				Assert.Equal("done", Bar(form));
 				Assert.True(Menu(form, "mnuSave").OwnerItem.Enabled);
+				Assert.False(elsewhere);
 			}
 			Assert.Equal(new[] { "a.unr", "a.unr.uz", "b c.utx", "b c.utx.uz", "c.unr.uz" }, Names(files));
 			Assert.Equal("a.unr", Gunzip(Path.Combine(files, "a.unr.uz")));
