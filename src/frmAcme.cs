@@ -283,6 +283,7 @@ namespace medUCC
 				{
 					// Re-enables Run whether the loop finished, was stopped or threw.
 					OnWindowThread(() => SetButtonsForRun(false));
+					p.Dispose();
 					p = null;
 				}
 			}
