@@ -48,9 +48,9 @@ namespace medUCC
 		private System.Windows.Forms.ToolStripMenuItem mnuSave;
 		private System.Windows.Forms.ToolStripMenuItem mnuHelp;
 		private ToolStripMenuItem mnuAbout;
-		private ToolStripSeparator toolStripMenuItem1;
+		private ToolStripSeparator mnuSeparator;
 		private ToolStripMenuItem mnuExit;
-		private Label label2;
+		private Label lblTimeoutHelp;
 		private TextBox txtTimeout;
 		private Label lblTimeout;
 		
@@ -486,11 +486,11 @@ namespace medUCC
 			this.mnuSave = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuHelp = new System.Windows.Forms.ToolStripMenuItem();
 			this.mnuAbout = new System.Windows.Forms.ToolStripMenuItem();
-			this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripSeparator();
+			this.mnuSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
 			this.lblTimeout = new System.Windows.Forms.Label();
 			this.txtTimeout = new System.Windows.Forms.TextBox();
-			this.label2 = new System.Windows.Forms.Label();
+			this.lblTimeoutHelp = new System.Windows.Forms.Label();
 			this.pnlButton.SuspendLayout();
 			this.pnlClient.SuspendLayout();
 			this.menuStrip1.SuspendLayout();
@@ -540,7 +540,7 @@ namespace medUCC
 			// 
 			// pnlClient
 			// 
-			this.pnlClient.Controls.Add(this.label2);
+			this.pnlClient.Controls.Add(this.lblTimeoutHelp);
 			this.pnlClient.Controls.Add(this.txtTimeout);
 			this.pnlClient.Controls.Add(this.lblTimeout);
 			this.pnlClient.Controls.Add(this.lblExtensionHelp);
@@ -650,7 +650,7 @@ namespace medUCC
             this.mnuSave,
             this.mnuHelp,
             this.mnuAbout,
-            this.toolStripMenuItem1,
+            this.mnuSeparator,
             this.mnuExit});
 			this.mnuMed.Name = "mnuMed";
 			this.mnuMed.Size = new System.Drawing.Size(39, 20);
@@ -677,10 +677,10 @@ namespace medUCC
 			this.mnuAbout.Text = "&about...";
 			this.mnuAbout.Click += new System.EventHandler(this.mnuAboutClick);
 			// 
-			// toolStripMenuItem1
+			// mnuSeparator
 			// 
-			this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-			this.toolStripMenuItem1.Size = new System.Drawing.Size(136, 6);
+			this.mnuSeparator.Name = "mnuSeparator";
+			this.mnuSeparator.Size = new System.Drawing.Size(136, 6);
 			// 
 			// mnuExit
 			// 
@@ -706,14 +706,14 @@ namespace medUCC
 			this.txtTimeout.TabIndex = 10;
 			this.txtTimeout.Text = "300";
 			// 
-			// label2
+			// lblTimeoutHelp
 			// 
-			this.label2.Location = new System.Drawing.Point(240, 110);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(270, 20);
-			this.label2.TabIndex = 11;
-			this.label2.Text = "(how long to wait for a file to finish before giving up)";
-			this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+			this.lblTimeoutHelp.Location = new System.Drawing.Point(240, 110);
+			this.lblTimeoutHelp.Name = "lblTimeoutHelp";
+			this.lblTimeoutHelp.Size = new System.Drawing.Size(270, 20);
+			this.lblTimeoutHelp.TabIndex = 11;
+			this.lblTimeoutHelp.Text = "(how long to wait for a file to finish before giving up)";
+			this.lblTimeoutHelp.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
 			// frmAcme
 			// 
