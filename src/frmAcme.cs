@@ -106,17 +106,17 @@ namespace medUCC
 						// line, so "filedir=a=b" loads "a=b".
 						if (iPos != -1 && !s.EndsWith("="))
 						{
-							string val = s.Substring(0, iPos);
+							string key = s.Substring(0, iPos);
 							string valueToLoad = s.Substring(iPos + 1);
-							if (val == "utdir")
+							if (key == "utdir")
 								txtUTDirectory.Text = valueToLoad;
-							else if (val == "filedir")
+							else if (key == "filedir")
 								txtFilesDirectory.Text = valueToLoad;
-							else if (val == "ext")
+							else if (key == "ext")
 								txtExtension.Text = valueToLoad;
-							else if (val == "compress")
+							else if (key == "compress")
 								chkCompress.Checked = valueToLoad == "true";
-							else if (val == "timeout")
+							else if (key == "timeout")
 							{
 								// A value that does not parse or falls outside 30..3600 becomes
 								// 300. For example "10" loads as 300 and "600" loads as 600.
