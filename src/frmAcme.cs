@@ -204,7 +204,7 @@ namespace medUCC
 			// should we decompress or compress?
 			string ext = txtExtension.Text;
 			// Lets the user type the extension with or without the dot, so "uz2" becomes ".uz2".
-			if (!ext.StartsWith('.'.ToString()))
+			if (!ext.StartsWith("."))
 				ext = '.' + ext;
 			
 			string verb;
