@@ -389,7 +389,7 @@ namespace medUCC
 			help.Width = 600;
 			help.Height = 500;
 			help.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-			help.Icon = medUCC.Properties.Resources.h;
+			help.Icon = medUCC.Properties.Resources.help;
 			System.Windows.Forms.Label lblHelp = new System.Windows.Forms.Label();
 			lblHelp.Dock = System.Windows.Forms.DockStyle.Fill;
 			lblHelp.Text = "This program helps to batch compress/decompress ut files." + System.Environment.NewLine + System.Environment.NewLine +

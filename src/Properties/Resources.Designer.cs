@@ -29,9 +29,9 @@ namespace medUCC.Properties {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Icon.
         /// </summary>
-        internal static System.Drawing.Icon h {
+        internal static System.Drawing.Icon help {
             get {
-                return ((System.Drawing.Icon)(ResourceManager.GetObject("h")));
+                return ((System.Drawing.Icon)(ResourceManager.GetObject("help")));
             }
         }
     }
